@@ -40,7 +40,7 @@
         <FooterTemplate>
         </FooterTemplate>
     </asp:DataList>
-    <asp:Panel ID="Panel2" runat="server">
+    <asp:Panel ID="Panel2" runat="server" Visible="false">
         <br />
         <asp:Label ID="Label2" runat="server" Font-Bold="true" Font-Size="Small" ForeColor="#990000"
             Text="Ads Title"></asp:Label>

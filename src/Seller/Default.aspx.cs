@@ -61,7 +61,7 @@ public partial class Seller_Default : System.Web.UI.Page
             AP.plan_validity = Convert.ToInt16(label.Text);
             FillAdsPlanName();
             Panel1.Visible = true;
-            Panel2.Visible = false;
+            Panel2.Visible = true;
         }
        
     }
