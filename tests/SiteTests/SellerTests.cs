@@ -21,11 +21,11 @@ public class SellerTests
         browser.Post("TabContainer1", "0");
     }
 
-    void CreateAd(string property)
+    void CreateAd(string name, string property)
     {
         SignInAndOpenAdsTab();
         browser.Post(null, "", "DataList1$ctl01$Button3", "Select Package");
-        browser.Post(null, "", "TextBox1", "Sunny flat", "TextBox2", "Two rooms", "DropDownList1", property, "Button1", "Create New Ads");
+        browser.Post(null, "", "TextBox1", name, "TextBox2", "Two rooms", "DropDownList1", property, "Button1", "Create New Ads");
     }
 
     [Fact]
@@ -63,20 +63,19 @@ public class SellerTests
     [Fact]
     public void CreateAdStoresItForTheSellerPackageAndProperty()
     {
-        CreateAd("2");
+        CreateAd("Sunny flat", "2");
         Assert.Equal(new[] { "Ads Successfully Created" }, browser.Alerts());
         Assert.Contains("Sunny flat", browser.Options("DropDownList29"));
         Assert.Equal("1|2|2|Two rooms|" + today.ToString("yyyy-MM-dd") + "|" + today.AddDays(90).ToString("yyyy-MM-dd"),
             site.Sql("SELECT userid, property_id, plan_id, description, date(start_date), date(end_date) FROM ads WHERE advname = 'Sunny flat';"));
-        site.Sql("DELETE FROM ads WHERE advname = 'Sunny flat';");
     }
 
     [Fact]
     public void CreateAdWithoutPropertyStoresNothing()
     {
-        CreateAd("0");
+        CreateAd("Unplaced ad", "0");
         Assert.Equal(new[] { "Select PropertyName" }, browser.Alerts());
-        Assert.Equal("0", site.Sql("SELECT count(*) FROM ads WHERE advname = 'Sunny flat';"));
+        Assert.Equal("0", site.Sql("SELECT count(*) FROM ads WHERE advname = 'Unplaced ad';"));
     }
 
     [Fact]
