@@ -12,10 +12,11 @@ public class AccomodationProperty
     public int userid, property_id, plan_id, plan_validity, adv_id;
     public DateTime startdate, enddate;
 
+    // A city c with its state s and country n.
+    const string Place = " JOIN state s ON s.state_id = c.state_id JOIN country n ON n.country_id = s.country_id";
     const string Agents = "SELECT u.userid, u.firstname, u.propertytype, u.address, c.cityname AS city, s.statename AS state, n.countryname AS country, u.this_pin, u.contactnumber"
-        + " FROM users u JOIN city c ON c.city_id = u.city_id JOIN state s ON s.state_id = c.state_id JOIN country n ON n.country_id = s.country_id";
-    const string Properties = "SELECT p.*, c.cityname, n.countryname"
-        + " FROM property p JOIN city c ON c.city_id = p.city_id JOIN state s ON s.state_id = c.state_id JOIN country n ON n.country_id = s.country_id";
+        + " FROM users u JOIN city c ON c.city_id = u.city_id" + Place;
+    const string Properties = "SELECT p.*, c.cityname, n.countryname FROM property p JOIN city c ON c.city_id = p.city_id" + Place;
 
     // The start names the database in DREAMHOUSE_DB; else web.config's connection string holds it.
     static SqliteCommand Command(string sql, object[] values)
