@@ -14,7 +14,7 @@ public class AccomodationProperty
 
     // A city c with its state s and country n.
     const string Place = " JOIN state s ON s.state_id = c.state_id JOIN country n ON n.country_id = s.country_id";
-    const string Agents = "SELECT u.userid, u.firstname, u.propertytype, u.address, c.cityname AS city, s.statename AS state, n.countryname AS country, u.this_pin, u.contactnumber"
+    const string Agents = "SELECT u.userid, u.firstname, u.propertytype, u.address, c.cityname AS city, s.statename AS state, n.countryname AS country, u.pincode, u.contactnumber"
         + " FROM users u JOIN city c ON c.city_id = u.city_id" + Place;
     const string Properties = "SELECT p.*, c.cityname, n.countryname FROM property p JOIN city c ON c.city_id = p.city_id" + Place;
 

@@ -4,7 +4,7 @@ CREATE TABLE state (state_id INTEGER PRIMARY KEY, statename TEXT NOT NULL, count
 CREATE TABLE city (city_id INTEGER PRIMARY KEY, cityname TEXT NOT NULL, state_id INTEGER NOT NULL REFERENCES state);
 -- Sellers and estate agents.
 CREATE TABLE users (userid INTEGER PRIMARY KEY, firstname TEXT NOT NULL, propertytype TEXT, address TEXT,
-    city_id INTEGER NOT NULL REFERENCES city, this_pin TEXT, contactnumber TEXT);
+    city_id INTEGER NOT NULL REFERENCES city, pincode TEXT, contactnumber TEXT);
 CREATE TABLE property (property_id INTEGER PRIMARY KEY, userid INTEGER NOT NULL REFERENCES users, propertyname TEXT NOT NULL,
     address1 TEXT, city_id INTEGER NOT NULL REFERENCES city, propertymode TEXT, zip TEXT, propertytype TEXT,
     listingid TEXT, propertystatus TEXT, detailimage TEXT);

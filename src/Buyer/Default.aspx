@@ -69,7 +69,7 @@
                 <asp:Label ID="Label15" runat="server" Font-Bold="true" ForeColor="#990000" 
                     Text="Pincode : "></asp:Label>
                 <asp:Label ID="Label16" runat="server" Font-Bold="true" ForeColor="#990000" 
-                    Text='<%# Eval("this_pin") %>'></asp:Label>
+                    Text='<%# Eval("pincode") %>'></asp:Label>
                 <a 
                     href="View_Individual_Agent_Primary_LIstings.aspx?userid=<%#DataBinder.Eval(Container.DataItem,"userid")%>">
                 <img src="../Image/viewlisting.jpg" alt="listings.example" /></a>
