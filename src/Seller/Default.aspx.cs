@@ -30,8 +30,8 @@ public partial class Seller_Default : System.Web.UI.Page
     void FillAdsPlanName()
     {
         TextBox4.Text = AP.GetAdsPlanName(Convert.ToInt16(Session["planid"].ToString())).Rows[0]["plan_name"].ToString();
-        Label7.Text = System.DateTime.Now.ToString("dd/MM/yyyy");
-        Label8.Text = System.DateTime.Now.AddDays(AP.plan_validity).ToString("dd/MM/yyyy");
+        Label7.Text = DateTime.Now.ToString("dd/MM/yyyy");
+        Label8.Text = DateTime.Now.AddDays(AP.plan_validity).ToString("dd/MM/yyyy");
     }
 
     void FillAdsPlan()
@@ -75,8 +75,8 @@ public partial class Seller_Default : System.Web.UI.Page
             AP.property_id = Convert.ToInt16(DropDownList1.SelectedItem.Value);
             AP.plan_id = Convert.ToInt16(Session["planid"].ToString());
             AP.description = TextBox2.Text;
-            AP.startdate = DateTime.ParseExact(Label7.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
-            AP.enddate = DateTime.ParseExact(Label8.Text, "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
+            AP.startdate = DateTime.ParseExact(Label7.Text, "dd/MM/yyyy", CultureInfo.CurrentCulture);
+            AP.enddate = DateTime.ParseExact(Label8.Text, "dd/MM/yyyy", CultureInfo.CurrentCulture);
             AP.InsertAds(AP);
             FillAds();
             ScriptManager.RegisterStartupScript(this, this.GetType(), "showalert", "alert('Ads Successfully Created');", true);
@@ -115,7 +115,7 @@ public partial class Seller_Default : System.Web.UI.Page
         {
             Panel3.Visible = false;
             Panel4.Visible = true;
-            FillAdsDetails1();
+            FillAdsListing();
         }
         if (e.CommandName == "deleteads")
         {
@@ -127,7 +127,7 @@ public partial class Seller_Default : System.Web.UI.Page
 
     }
 
-    void FillAdsDetails1()
+    void FillAdsListing()
     {
         DataList3.DataSource = AP.GetAdsbyAdsid(Convert.ToInt16(DropDownList29.SelectedItem.Value));
         DataList3.DataBind();
